@@ -1,0 +1,12 @@
+namespace FB.My
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.ApplicationBase
+    {
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public MyApplication()
+        {
+        }
+    }
+}

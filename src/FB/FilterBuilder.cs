@@ -500,7 +500,10 @@ namespace FB
                         string value = "";
                         try
                         {
-                            value = Registry.ClassesRoot.OpenSubKey(key).GetValue("").ToString();
+                            using (RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(key))
+                            {
+                                value = registryKey.GetValue("").ToString();
+                            }
                         }
                         catch (Exception exception)
                         {
@@ -553,7 +556,10 @@ namespace FB
                         string value = "";
                         try
                         {
-                            value = Registry.ClassesRoot.OpenSubKey(key).GetValue("").ToString();
+                            using (RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(key))
+                            {
+                                value = registryKey.GetValue("").ToString();
+                            }
                         }
                         catch (Exception exception)
                         {

@@ -35,12 +35,18 @@ namespace FB
                 }
                 try
                 {
-                    string progId = Registry.ClassesRoot.OpenSubKey(key).GetValue("", "").ToString();
-                    string icon = "";
-                    RegistryKey iconKey = Registry.ClassesRoot.OpenSubKey(progId + "\\DefaultIcon");
-                    if (iconKey != null)
+                    string progId = "";
+                    using (RegistryKey extKey = Registry.ClassesRoot.OpenSubKey(key))
                     {
-                        icon = iconKey.GetValue("", "").ToString();
+                        progId = extKey.GetValue("", "").ToString();
+                    }
+                    string icon = "";
+                    using (RegistryKey iconKey = Registry.ClassesRoot.OpenSubKey(progId + "\\DefaultIcon"))
+                    {
+                        if (iconKey != null)
+                        {
+                            icon = iconKey.GetValue("", "").ToString();
+                        }
                     }
                     fileTypes[key] = icon;
                 }

@@ -18,7 +18,6 @@ namespace FB
         {
             sb = new StringBuilder();
             sFilters = new List<string>();
-            sb = new StringBuilder();
         }
 
         /// <summary>
@@ -55,10 +54,9 @@ namespace FB
         /// </summary>
         public void Add(Filters[] filters)
         {
-            Filters[] filterArray = filters;
-            for (int i = 0; i < filterArray.Length; i++)
+            for (int i = 0; i < filters.Length; i++)
             {
-                Filters filter = filterArray[i];
+                Filters filter = filters[i];
                 this.sFilters.Add(Helpers.ReturnFilterAsString(filter));
             }
         }
@@ -204,10 +202,9 @@ namespace FB
 
         public void Remove(Filters[] filter)
         {
-            Filters[] filterArray = filter;
-            for (int i = 0; i < filterArray.Length; i++)
+            for (int i = 0; i < filter.Length; i++)
             {
-                Filters item = filterArray[i];
+                Filters item = filter[i];
                 if (this.Contains(item))
                 {
                     this.sFilters.Remove(Helpers.ReturnFilterAsString(item));
@@ -312,8 +309,7 @@ namespace FB
 
         public string GetFileDescription(string filter)
         {
-            string flt = filter;
-            string[] splitted = flt.Split(new string[] { " (*." }, StringSplitOptions.None);
+            string[] splitted = filter.Split(new string[] { " (*." }, StringSplitOptions.None);
             if (splitted.Length < 2)
             {
                 return null;
@@ -344,13 +340,12 @@ namespace FB
 
         public string GetFileExtension(string filter, bool withDot = true)
         {
-            string flt = filter;
-            string[] splitted = flt.Split(new char[] { '|' });
+            string[] splitted = filter.Split(new char[] { '|' });
             if (splitted.Length < 2)
             {
                 return null;
             }
-            flt = splitted[1];
+            string flt = splitted[1];
             if (!withDot)
             {
                 return flt.Trim(new char[] { '.', '*' });
@@ -426,9 +421,9 @@ namespace FB
         {
             List<string> fileTypes = new List<string>();
             SystemFileType.iconsInfo = SystemFileType.GetFileTypeAndIcon();
-            foreach (object key in SystemFileType.iconsInfo.Keys)
+            foreach (string key in SystemFileType.iconsInfo.Keys)
             {
-                fileTypes.Add((!withDot) ? ((string)key).TrimStart(new char[] { '.' }) : ((string)key));
+                fileTypes.Add((!withDot) ? key.TrimStart(new char[] { '.' }) : key);
             }
             return fileTypes;
         }
@@ -440,7 +435,7 @@ namespace FB
         public Icon GetSystemFileTypeIcon(Filters filter)
         {
             Icon result;
-            List<string> fileTypes = this.GetSystemFileTypes(true);
+            this.GetSystemFileTypes(true);
             try
             {
                 string ext = this.GetFileExtension(filter, true);
@@ -483,16 +478,14 @@ namespace FB
         /// </summary>
         public string GetSystemFileTypeDescription(Filters filter)
         {
-            string extension = "";
+            string extension = this.GetFileExtension(filter, true);
             string description = "";
-            extension = this.GetFileExtension(filter, true);
             extension = (!extension.StartsWith(".") ? "." + extension : extension);
             string[] keys = Registry.ClassesRoot.GetSubKeyNames();
             int i = 0;
-            int num = keys.Length;
             checked
             {
-                while (i < num)
+                while (i < keys.Length)
                 {
                     string key = keys[i];
                     if (!string.IsNullOrEmpty(key) && Operators.CompareString(key, extension, false) == 0)
@@ -545,10 +538,9 @@ namespace FB
             ext = (!ext.StartsWith(".") ? "." + ext : ext);
             string[] keys = Registry.ClassesRoot.GetSubKeyNames();
             int i = 0;
-            int num = keys.Length;
             checked
             {
-                while (i < num)
+                while (i < keys.Length)
                 {
                     string key = keys[i];
                     if (!string.IsNullOrEmpty(key) && Operators.CompareString(key, ext, false) == 0)

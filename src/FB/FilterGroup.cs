@@ -24,10 +24,9 @@ namespace FB
         public string GetFilterString()
         {
             List<string> patterns = new List<string>();
-            FilterBuilder.Filters[] filterArray = this.filters;
-            for (int i = 0; i < filterArray.Length; i++)
+            for (int i = 0; i < this.filters.Length; i++)
             {
-                FilterBuilder.Filters filter = filterArray[i];
+                FilterBuilder.Filters filter = this.filters[i];
                 patterns.Add(Helpers.ReturnFilterAsString(filter).Split(new char[] { '|' })[1]);
             }
             string ext = string.Join(";", patterns);

@@ -163,19 +163,19 @@ namespace FB
             // The plural form appends "s" unless one is already there, and the singular form drops
             // a trailing "s". A description "Text Document" gives "Text Documents" and "Text
             // Document". A description ending in "s" gives itself and itself minus that "s".
-            string pluralFilter = (!description.EndsWith("s") ? description + "s" : description);
-            string normalFilter = (!description.EndsWith("s") ? description : description.Substring(0, description.Length - 1));
+            string pluralDescription = (!description.EndsWith("s") ? description + "s" : description);
+            string singularDescription = (!description.EndsWith("s") ? description : description.Substring(0, description.Length - 1));
             string ext = extension.Trim(new char[] { ' ', '.', '*' });
-            string filter = pluralFilter.Trim() + " (*." + ext + ")|*." + ext;
-            string otherfilter = normalFilter.Trim() + " (*." + ext + ")|*." + ext;
-            if (this.sFilters.Contains(filter))
+            string pluralFilter = pluralDescription.Trim() + " (*." + ext + ")|*." + ext;
+            string singularFilter = singularDescription.Trim() + " (*." + ext + ")|*." + ext;
+            if (this.sFilters.Contains(pluralFilter))
             {
-                this.sFilters.Remove(filter);
+                this.sFilters.Remove(pluralFilter);
                 return;
             }
-            if (this.sFilters.Contains(otherfilter))
+            if (this.sFilters.Contains(singularFilter))
             {
-                this.sFilters.Remove(otherfilter);
+                this.sFilters.Remove(singularFilter);
             }
         }
 
@@ -263,16 +263,16 @@ namespace FB
             {
                 return false;
             }
-            string pluralFilter = (!description.EndsWith("s") ? description + "s" : description);
-            string normalFilter = (!description.EndsWith("s") ? description : description.Substring(0, description.Length - 1));
+            string pluralDescription = (!description.EndsWith("s") ? description + "s" : description);
+            string singularDescription = (!description.EndsWith("s") ? description : description.Substring(0, description.Length - 1));
             string ext = extension.Trim(new char[] { ' ', '.', '*' });
-            string filter = pluralFilter.Trim() + " (*." + ext + ")|*." + ext;
-            string otherfilter = normalFilter.Trim() + " (*." + ext + ")|*." + ext;
-            if (this.sFilters.Contains(filter))
+            string pluralFilter = pluralDescription.Trim() + " (*." + ext + ")|*." + ext;
+            string singularFilter = singularDescription.Trim() + " (*." + ext + ")|*." + ext;
+            if (this.sFilters.Contains(pluralFilter))
             {
                 return true;
             }
-            if (this.sFilters.Contains(otherfilter))
+            if (this.sFilters.Contains(singularFilter))
             {
                 return true;
             }
